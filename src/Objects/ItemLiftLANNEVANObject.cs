@@ -184,7 +184,7 @@ namespace LANNEVAN.Objects
             return null;
         }
 
-        public Inventory GetUpwardInventory()
+        public virtual Inventory GetUpwardInventory()
         {
             // Up follows the object's rotation and, unlike the forward lookup, is not wrapped.
             var attachedWorldObject = this.Position3i + this.Rotation.Up.XYZi;
@@ -198,7 +198,7 @@ namespace LANNEVAN.Objects
         /// loop, so when several objects cover pos, the last one visited is returned; null means no
         /// world object covers the cell.
         /// </summary>
-        public WorldObject WorldObjectsAtPos(Vector3i pos)
+        public static WorldObject WorldObjectsAtPos(Vector3i pos)
         {
             WorldObject objAtPos = null;
             WorldObjectManager.All.ForEach(worldObject =>

@@ -1,0 +1,26 @@
+/*
+ * Declares the tool filter, a tagged filter module with a weight of 50 whose list holds
+ * every tool item.
+ */
+using Eco.Gameplay.Items;
+using Eco.Shared.Serialization;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace LANNEVAN
+{
+    [Serialized]
+    [Weight(50)]
+    [FilterModuleLANNEVAN]
+    public class ToolFilterLANNEVANItem : FilterModuleLANNEVANItem
+    {
+        public override string FriendlyName { get { return "Tool Filter"; } }
+        public override string Description { get { return "Selects for all tools."; } }
+        /// <summary>
+        /// Built once, when the class initializes; every instance shares it.
+        /// </summary>
+        private static List<Item> filterList = Item.AllItems.Where(item => item is ToolItem).ToList();
+
+        public override List<Item> FilterList => filterList;
+    }
+}
