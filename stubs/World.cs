@@ -46,7 +46,7 @@ namespace Eco.Gameplay.Objects
         public static void AddOccupancyList(Type type, params BlockOccupancy[] occupancy) => footprints[type] = occupancy;
 
         /// <summary>The footprint that the type's static constructor registers, turned and moved to the position.</summary>
-        public static BlockOccupancy[] Footprint(Type type, Vector3i position, Quaternion rotation)
+        internal static BlockOccupancy[] Footprint(Type type, Vector3i position, Quaternion rotation)
         {
             RuntimeHelpers.RunClassConstructor(type.TypeHandle);
             return footprints[type].Select(o => new BlockOccupancy(position + rotation.Rotate(o.Offset), o.BlockType)).ToArray();
