@@ -89,7 +89,8 @@ namespace LANNEVAN.Objects
         /// A positive count adds a fresh tracker with zero wait, so two insertions of one type wait
         /// separately. A negative count replaces the first tracker of that type with a reduced one
         /// that keeps its wait. For example, 3 with a change of -1 becomes 2, while a change of -3
-        /// leaves 0 and the tracker is dropped rather than re-added.
+        /// leaves 0 and the tracker is dropped rather than re-added; a change of -5 also drops it
+        /// and takes the remaining 2 from the next tracker of that type.
         /// </summary>
         public void HandleInputInventory(User user, IEnumerable<KeyValuePair<Type, int>> changes, Dictionary<ItemStack, ChangedStack> invDic) //Add item to tracker on input
         {
@@ -97,13 +98,16 @@ namespace LANNEVAN.Objects
             {
                 if (item.Value < 0)
                 {
+                    var change = item.Value;
                     foreach (var tempItemTracker in ItemTraveller)
                     {
                         if (tempItemTracker.ItemType == item.Key)
                         {
-                            var updatedTrackerInfo = new ItemTracker(item.Key, tempItemTracker.Qty + item.Value, tempItemTracker.Time);
+                            var updatedTrackerInfo = new ItemTracker(item.Key, tempItemTracker.Qty + change, tempItemTracker.Time);
                             this.ItemTraveller.Remove(tempItemTracker);
-                            if (updatedTrackerInfo.Qty <= 0) { break; }
+                            change = updatedTrackerInfo.Qty;
+                            if (change < 0) { continue; }
+                            if (change == 0) { break; }
 
                             this.ItemTraveller.Add(updatedTrackerInfo);
                             return;

@@ -31,7 +31,7 @@ namespace LANNEVAN.Objects
         static SmallAsphaltRampLANNEVANObject()
         {
             WorldObject.AddOccupancyList(typeof(SmallAsphaltRampLANNEVANObject), Vector3i.XYZIterInclusive(new Vector3i(-2, 0, 0), new Vector3i(0, 0, 0))
-                                                                                                .Select(x => new BlockOccupancy(x, typeof(StoneRoadWorldObjectBlock))).ToArray());
+                                                                                                .Select(x => new BlockOccupancy(x, typeof(SmallAsphaltRampBlock))).ToArray());
         }
     }
 }

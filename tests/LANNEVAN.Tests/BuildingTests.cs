@@ -43,8 +43,8 @@ namespace LANNEVAN.Tests
             Assert.Null(Place<SmallWoodGateLANNEVANItem>(0, 0, 2));
             Assert.Equal(20, Place<LargeWoodGateLANNEVANItem>(20, 0, 0).WorldOccupancy.Distinct().Count());
 
-            foreach (var ramp in new[] { Place<SmallStoneRampLANNEVANItem>(30, 0, 0), Place<SmallAsphaltRampLANNEVANItem>(30, 0, 5, East) })
-                Assert.All(ramp.Occupancy, cell => Assert.Equal(typeof(StoneRoadWorldObjectBlock), cell.BlockType));
+            Assert.All(Place<SmallStoneRampLANNEVANItem>(30, 0, 0).Occupancy, cell => Assert.Equal(typeof(StoneRoadWorldObjectBlock), cell.BlockType));
+            Assert.All(Place<SmallAsphaltRampLANNEVANItem>(30, 0, 5, East).Occupancy, cell => Assert.Equal(typeof(SmallAsphaltRampBlock), cell.BlockType));
             Assert.Equal(new Vector3i[] { new(28, 0, 0), new(29, 0, 0), new(30, 0, 0) }, Cells(WorldObjectManager.All.OfType<SmallStoneRampLANNEVANObject>().Single()));
             Assert.Equal(new Vector3i[] { new(30, 0, 5), new(30, 0, 6), new(30, 0, 7) }, Cells(WorldObjectManager.All.OfType<SmallAsphaltRampLANNEVANObject>().Single()));
         }

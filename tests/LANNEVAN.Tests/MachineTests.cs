@@ -49,7 +49,7 @@ namespace LANNEVAN.Tests
         }
 
         [Fact]
-        public void ARemovalKeepsTheTrackersWaitAndATrackerThatReachesZeroGoes()
+        public void ARemovalKeepsTheTrackersWaitAndATrackerThatReachesZeroGoesWithTheRestTakenFromTheNext()
         {
             var lift = (ItemLiftLANNEVANObject)Place<ItemLiftLANNEVANItem>(0, 0, 0);
             void Change(int count) => lift.HandleInputInventory(null, new[] { new KeyValuePair<System.Type, int>(typeof(IronIngotItem), count) }, null);
@@ -61,6 +61,9 @@ namespace LANNEVAN.Tests
             Assert.Equal(new[] { (2, 0f), (2, 2f) }, lift.ItemTraveller.Select(t => (t.Qty, t.Time)));
             Change(-2);
             Assert.Equal(new[] { (2, 2f) }, lift.ItemTraveller.Select(t => (t.Qty, t.Time)));
+            Change(3);
+            Change(-4);
+            Assert.Equal(new[] { (1, 0f) }, lift.ItemTraveller.Select(t => (t.Qty, t.Time)));
         }
 
         [Fact]
