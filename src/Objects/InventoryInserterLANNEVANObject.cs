@@ -38,10 +38,10 @@ namespace LANNEVAN.Objects
         public override void Tick()
         {
             var filter = this.GetComponent<FilterLANNEVANComponent>().Inventory.Stacks.Select(stack => stack.Item).OfType<FilterModuleLANNEVANItem>().FirstOrDefault();
-            // It faces the storage it takes from and gives to the one at its back.
-            var from = StorageAt(this.Position3i + this.Rotation.Forward.XYZi);
-            var to = StorageAt(this.Position3i - this.Rotation.Forward.XYZi);
-            if (Operating && filter != null && from != null && to != null)
+            // It faces the storage it takes from and gives to the one at its back; both are looked up
+            // only once it operates and holds a filter.
+            if (Operating && filter != null && StorageAt(this.Position3i + this.Rotation.Forward.XYZi) is Inventory from
+                && StorageAt(this.Position3i - this.Rotation.Forward.XYZi) is Inventory to)
             {
                 filter.FilterList.ForEach(item => from.MoveAsManyItemsAsPossible(item.Type, from.TotalNumberOfItems(item.Type), to));
             }
