@@ -150,12 +150,12 @@ namespace LANNEVAN
         public ItemTracker() : base()
         {
         }
-        public ItemTracker(System.Type key, int value, float t = 0) : this()
+        public ItemTracker(System.Type itemType, int qty, float time = 0) : this()
         {
         
-            this.itemType = key;
-            this.Qty = value;
-            this.Time = t;
+            this.itemType = itemType;
+            this.Qty = qty;
+            this.Time = time;
         }
     }
 }
