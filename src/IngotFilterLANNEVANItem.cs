@@ -35,11 +35,11 @@ namespace LANNEVAN
 
         private static List<Item> CreateFilter()
         {
-            List<Item> i = new List<Item>();
-            i.Add(Item.Get("IronIngotItem"));
-            i.Add(Item.Get("CopperIngotItem"));
-            i.Add(Item.Get("GoldIngotItem"));
-            return i;
+            List<Item> ingots = new List<Item>();
+            ingots.Add(Item.Get("IronIngotItem"));
+            ingots.Add(Item.Get("CopperIngotItem"));
+            ingots.Add(Item.Get("GoldIngotItem"));
+            return ingots;
         }
     }
 }
