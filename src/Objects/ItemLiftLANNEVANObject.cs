@@ -99,12 +99,12 @@ namespace LANNEVAN.Objects
                 if (item.Value < 0)
                 {
                     var change = item.Value;
-                    foreach (var tempItemTracker in ItemTraveller)
+                    foreach (var itemTracker in ItemTraveller)
                     {
-                        if (tempItemTracker.ItemType == item.Key)
+                        if (itemTracker.ItemType == item.Key)
                         {
-                            var updatedTrackerInfo = new ItemTracker(item.Key, tempItemTracker.Qty + change, tempItemTracker.Time);
-                            this.ItemTraveller.Remove(tempItemTracker);
+                            var updatedTrackerInfo = new ItemTracker(item.Key, itemTracker.Qty + change, itemTracker.Time);
+                            this.ItemTraveller.Remove(itemTracker);
                             change = updatedTrackerInfo.Qty;
                             if (change < 0) { continue; }
                             if (change == 0) { break; }
@@ -176,14 +176,14 @@ namespace LANNEVAN.Objects
 
         public Inventory GetForwardInventory()
         {
-            var attachedWorldObject = this.Position3i + this.Rotation.Forward.XYZi; //XYZi Converts Float to Int
+            var attachedPos = this.Position3i + this.Rotation.Forward.XYZi; //XYZi Converts Float to Int
             // The world wraps on X and Z, and the world size's Y holds the Z extent. In a world
             // 100 wide, a lift at X 99 facing +X looks at X 0.
-            if(attachedWorldObject.X == WorldArea.WholeWorld.Size.X) { attachedWorldObject.X = 0; } //wrap around
-            if(attachedWorldObject.X == -1) { attachedWorldObject.X = WorldArea.WholeWorld.Size.X - 1; } //wrap around
-            if(attachedWorldObject.Z == WorldArea.WholeWorld.Size.Y) { attachedWorldObject.Z = 0; } //wrap around
-            if(attachedWorldObject.Z == -1) { attachedWorldObject.Z = WorldArea.WholeWorld.Size.Y - 1; } //wrap around
-            var objAtPos = WorldObjectsAtPos(attachedWorldObject);
+            if(attachedPos.X == WorldArea.WholeWorld.Size.X) { attachedPos.X = 0; } //wrap around
+            if(attachedPos.X == -1) { attachedPos.X = WorldArea.WholeWorld.Size.X - 1; } //wrap around
+            if(attachedPos.Z == WorldArea.WholeWorld.Size.Y) { attachedPos.Z = 0; } //wrap around
+            if(attachedPos.Z == -1) { attachedPos.Z = WorldArea.WholeWorld.Size.Y - 1; } //wrap around
+            var objAtPos = WorldObjectsAtPos(attachedPos);
             if(objAtPos != null && objAtPos.HasComponent<ConveyorStorageLANNEVANComponent>()){ return objAtPos.GetComponent<ConveyorStorageLANNEVANComponent>().Inventory; }
             return null;
         }
@@ -191,8 +191,8 @@ namespace LANNEVAN.Objects
         public virtual Inventory GetUpwardInventory()
         {
             // Up follows the object's rotation and, unlike the forward lookup, is not wrapped.
-            var attachedWorldObject = this.Position3i + this.Rotation.Up.XYZi;
-            var objAtPos = WorldObjectsAtPos(attachedWorldObject);
+            var attachedPos = this.Position3i + this.Rotation.Up.XYZi;
+            var objAtPos = WorldObjectsAtPos(attachedPos);
             if(objAtPos != null && objAtPos.HasComponent<ConveyorStorageLANNEVANComponent>()){ return objAtPos.GetComponent<ConveyorStorageLANNEVANComponent>().Inventory; }
             return null;
         }
