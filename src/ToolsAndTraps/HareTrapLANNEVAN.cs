@@ -39,7 +39,7 @@ namespace LANNEVAN.ToolsAndTraps
         static HareTrapLANNEVANObject()
         {
             // Registers the object's footprint as the single block at its own origin.
-            AddOccupancy<HareTrapLANNEVANObject>(new List<BlockOccupancy>(0)
+            AddOccupancy<HareTrapLANNEVANObject>(new List<BlockOccupancy>()
             {
                 new BlockOccupancy(new Vector3i(0, 0, 0)),
             });
@@ -50,7 +50,7 @@ namespace LANNEVAN.ToolsAndTraps
         protected override void Initialize()
         {
             this.GetComponent<MinimapComponent>().Initialize("Economy");
-            (this.GetComponent<PropertyAuthComponent>()).Initialize(AuthModeType.All); //Choose the auth mode type
+            this.GetComponent<PropertyAuthComponent>().Initialize(AuthModeType.All); //Choose the auth mode type
 
         }
 
