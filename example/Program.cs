@@ -101,4 +101,4 @@ string Setting(WorldObjectComponent c) => c switch
 int Number(string s) => int.TryParse(s, out var n) ? n : throw new ArgumentException($"not a number: {s}");
 Item ItemNamed(string name) => Item.Get(name) ?? throw new ArgumentException($"unknown item: {name}");
 Vector3i Cell(string[] a, int i) => new(Number(a[i]), Number(a[i + 1]), Number(a[i + 2]));
-WorldObject At(string[] a, int i) => ItemLiftLANNEVANObject.WorldObjectsAtPos(Cell(a, i)) ?? throw new ArgumentException($"nothing at {Cell(a, i)}");
+WorldObject At(string[] a, int i) => ItemLiftLANNEVANObject.WorldObjectAtPos(Cell(a, i)) ?? throw new ArgumentException($"nothing at {Cell(a, i)}");

@@ -49,6 +49,6 @@ namespace LANNEVAN.Objects
             base.Tick();
         }
 
-        private static Inventory StorageAt(Vector3i pos) => ItemLiftLANNEVANObject.WorldObjectsAtPos(pos)?.GetComponent<StorageComponent>()?.Inventory;
+        private static Inventory StorageAt(Vector3i pos) => ItemLiftLANNEVANObject.WorldObjectAtPos(pos)?.GetComponent<StorageComponent>()?.Inventory;
     }
 }

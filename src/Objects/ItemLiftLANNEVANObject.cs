@@ -136,7 +136,7 @@ namespace LANNEVAN.Objects
                     // Climbs one cell at a time until no world object is found. With lifts at Y 10
                     // and 11, clicking the lower one tests 11 and then places the new lift at 12,
                     // facing the player's direction.
-                    do {pos.Y += 1;} while(WorldObjectsAtPos(pos) != null);
+                    do {pos.Y += 1;} while(WorldObjectAtPos(pos) != null);
                     WorldObjectManager.TryPlaceWorldObject(context.Player, context.SelectedItem as WorldObjectItem, pos, rotation);
                     return InteractResult.Success;
                 }
@@ -183,7 +183,7 @@ namespace LANNEVAN.Objects
             if(attachedPos.X == -1) { attachedPos.X = WorldArea.WholeWorld.Size.X - 1; } //wrap around
             if(attachedPos.Z == WorldArea.WholeWorld.Size.Y) { attachedPos.Z = 0; } //wrap around
             if(attachedPos.Z == -1) { attachedPos.Z = WorldArea.WholeWorld.Size.Y - 1; } //wrap around
-            var objAtPos = WorldObjectsAtPos(attachedPos);
+            var objAtPos = WorldObjectAtPos(attachedPos);
             if(objAtPos != null && objAtPos.HasComponent<ConveyorStorageLANNEVANComponent>()){ return objAtPos.GetComponent<ConveyorStorageLANNEVANComponent>().Inventory; }
             return null;
         }
@@ -192,7 +192,7 @@ namespace LANNEVAN.Objects
         {
             // Up follows the object's rotation and, unlike the forward lookup, is not wrapped.
             var attachedPos = this.Position3i + this.Rotation.Up.XYZi;
-            var objAtPos = WorldObjectsAtPos(attachedPos);
+            var objAtPos = WorldObjectAtPos(attachedPos);
             if(objAtPos != null && objAtPos.HasComponent<ConveyorStorageLANNEVANComponent>()){ return objAtPos.GetComponent<ConveyorStorageLANNEVANComponent>().Inventory; }
             return null;
         }
@@ -202,7 +202,7 @@ namespace LANNEVAN.Objects
         /// loop, so when several objects cover pos, the last one visited is returned; null means no
         /// world object covers the cell.
         /// </summary>
-        public static WorldObject WorldObjectsAtPos(Vector3i pos)
+        public static WorldObject WorldObjectAtPos(Vector3i pos)
         {
             WorldObject objAtPos = null;
             WorldObjectManager.All.ForEach(worldObject =>

@@ -45,7 +45,7 @@ namespace LANNEVAN.Tests
             Assert.Equal(InteractResult.NoOp, lift.OnActRight(new InteractionContext { Player = Player }));
             Assert.Equal(2, WorldObjectManager.All.Count());
             Assert.Equal(InteractResult.Success, lift.OnActRight(new InteractionContext { Player = Player, SelectedItem = Item.Get<ItemLiftLANNEVANItem>() }));
-            Assert.IsType<ItemLiftLANNEVANObject>(ItemLiftLANNEVANObject.WorldObjectsAtPos(new Vector3i(0, 2, 0)));
+            Assert.IsType<ItemLiftLANNEVANObject>(ItemLiftLANNEVANObject.WorldObjectAtPos(new Vector3i(0, 2, 0)));
         }
 
         [Fact]
